@@ -1,0 +1,738 @@
+namespace BridaRen.Properties {
+    using System.Resources;
+    using System.Reflection;
+    using System.Globalization;
+    using System.ComponentModel;
+    using System.CodeDom.Compiler;
+    using System.Runtime.CompilerServices;
+    using System.Diagnostics;
+    using System.Drawing;
+    
+    [DebuggerNonUserCode()]
+    [GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
+    internal class Resources {
+        
+        private static ResourceManager resourceMan;
+        
+        private static CultureInfo resourceCulture;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal Resources() {
+        }
+
+        /// <summary>
+        ///   Returns the cached ResourceManager instance used by this class.
+        /// </summary>
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        internal static ResourceManager ResourceManager {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    ResourceManager temp = new ResourceManager("BridaRen.Properties.Resources", typeof(Resources).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+        
+        /// <summary>
+        ///   Overrides the current thread's CurrentUICulture property for all
+        ///   resource lookups using this strongly typed resource class.
+        /// </summary>
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        internal static CultureInfo Culture {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return resourceCulture;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                resourceCulture = value;
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource01() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4236), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource02() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4244), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource03() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4280), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource04() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4318), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource05() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4352), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource06() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4388), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource07() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4428), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource08() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4462), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource09() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4498), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource10() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4538), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource11() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4572), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource12() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4618), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource13() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4680), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource14() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4758), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource15() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4770), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource16() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4806), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource17() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4844), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource18() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4884), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource19() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4930), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource20() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4980), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource21() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5048), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource22() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5086), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource23() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5126), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource24() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5186), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource25() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5238), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource26() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5298), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource27() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5344), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource28() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5394), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource29() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5460), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource30() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5474), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource31() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5510), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource32() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5552), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource33() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5586), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource34() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5628), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource35() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5674), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource36() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5710), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource37() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5752), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource38() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5786), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource39() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5828), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource40() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5874), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource41() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5908), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource42() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5944), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource43() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5952), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource44() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5980), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource45() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6012), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource46() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6046), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource47() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6086), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource48() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6130), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource49() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6168), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource50() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6210), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource51() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6244), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource52() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6284), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource53() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6328), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource54() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6366), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource55() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6420), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource56() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6456), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource57() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6480), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource58() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6494), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource59() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6510), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource60() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6526), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource61() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6550), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource62() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6566), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource63() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6602), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource64() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6650), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource65() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6700), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource66() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6756), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource67() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6816), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource68() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6894), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource69() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6942), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource70() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6992), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource71() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(7054), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource72() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(7110), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource73() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(7170), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource74() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(7246), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource75() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(7280), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap BitmapResource76() {
+            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(7328), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+    }
+}

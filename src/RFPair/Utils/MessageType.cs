@@ -1,0 +1,12 @@
+namespace RFPair.Utils
+{
+	/// <summary>
+	/// Implicit values 0 to 2 follow declaration order; reordering changes them.
+	/// </summary>
+	public enum MessageType
+	{
+		Information,
+		Warning,
+		Error
+	}
+}
