@@ -87,6 +87,7 @@ namespace BridaRen
             // 
             // timer2
             // 
+            this.timer2.Enabled = true;
             this.timer2.Interval = 2000;
             this.timer2.Tick += new System.EventHandler(this.timer2_Tick);
             // 

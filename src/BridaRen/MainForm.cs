@@ -346,8 +346,8 @@ namespace BridaRen
                     bool bNeedProcess = false;
                     foreach (string s in lstTmp)
                     {
-                        // The dongle PID label is rewritten when the dongle arrives, so the result
-                        // can differ before and after the dongle is found.
+                        // The dongle PID label keeps the INI's form when the dongle arrives, so
+                        // the result is the same before and after the dongle is found.
                         if (ini.ReadString(ini.ReadString(OneSectionPID, s, "PoseidonUltimate"), "DongleFindByMousePID", "") == labelDongleDevice_Product.Text)
                         {
                             bNeedProcess = true;
@@ -688,11 +688,11 @@ namespace BridaRen
                     this.labelDongleDevice_Product.BackColor = System.Drawing.Color.Green;
                     this.labelDongleDevice_Version.BackColor = System.Drawing.Color.Green;
 
-                    this.labelDongleDevice_Vendor.Text = "0x" + tbTargetDongleDev.VendorID.ToString("X4");
-                    // These labels double as the match keys in PluginInOut and
-                    // JudgeGoldenDongleKitPIDs, so this write changes what later scans compare
-                    // against. SelectModelOK reloads them from the INI.
-                    this.labelDongleDevice_Product.Text = "0x" + tbTargetDongleDev.ProductID.ToString("X4");
+                    // These labels double as the match keys in PluginInOut,
+                    // FindModelDongleByModelMouse and JudgeGoldenDongleKitPIDs, so they are
+                    // written as the INI holds them, without 0x, and later scans still match.
+                    this.labelDongleDevice_Vendor.Text = tbTargetDongleDev.VendorID.ToString("X4");
+                    this.labelDongleDevice_Product.Text = tbTargetDongleDev.ProductID.ToString("X4");
                     this.labelDongleDevice_Version.Text = "0x" + tbTargetDongleDev.ReleaseNumberBcd.ToString("X4");
 
                     labelDongleDevice_Vendor.ForeColor = System.Drawing.Color.White;
@@ -1408,7 +1408,6 @@ namespace BridaRen
             PicViewNamesLarge.Region = region;
 
             gp.Dispose();
-            region.Dispose();
             PicViewNamesLarge.Visible = false;
         }
 

@@ -145,7 +145,7 @@ namespace BridaRen.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Bitmap BitmapResource11() {
+        internal static Bitmap ViewNameExpandedImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4572), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -316,7 +316,7 @@ namespace BridaRen.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Bitmap BitmapResource30() {
+        internal static Bitmap ModelONOver550NameImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5474), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -352,7 +352,7 @@ namespace BridaRen.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Bitmap BitmapResource34() {
+        internal static Bitmap ModelOUltimateWhiteNameImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5628), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -397,7 +397,7 @@ namespace BridaRen.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Bitmap BitmapResource39() {
+        internal static Bitmap ModelOUnder550NameImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5828), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -523,7 +523,7 @@ namespace BridaRen.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Bitmap BitmapResource53() {
+        internal static Bitmap ModelDOfflineTipsImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6328), resourceCulture);
             return ((Bitmap)(obj));
         }

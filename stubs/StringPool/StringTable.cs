@@ -1,0 +1,21 @@
+// Stand-in for the program's pool of hidden strings. It decodes nothing and holds no text:
+// each call returns its offset as an invariant decimal string, a key that names the entry.
+// Resource lookups use these keys; formats and names that need the real text stop short.
+using System.Globalization;
+
+namespace StringPool
+{
+    internal static class StringTable
+    {
+        public static string wc2TYr1A18(int offset)
+        {
+            return offset.ToString(CultureInfo.InvariantCulture);
+        }
+
+        // The two names reach one pool; their offsets never overlap.
+        public static string Get(int offset)
+        {
+            return wc2TYr1A18(offset);
+        }
+    }
+}
