@@ -31,6 +31,7 @@ namespace FWUpdater
         public void InitParam()
         {
             timer = new System.Windows.Forms.Timer();
+            TimeStart = DateTime.Now;
 
             // Ticks five times a second, but only once something enables it. The timer stays null
             // until InitParam runs.
