@@ -947,7 +947,10 @@ namespace BridaRen
 
 
                     if (lbDongleRFAddress.Text == "")
+                    {
+                        bPairInProgress = false;
                         return;
+                    }
                     string[] FAddress = lbDongleRFAddress.Text.Split(':');
                     for (int j = 0; j < FAddress.Length; j++)
                     {
@@ -979,6 +982,12 @@ namespace BridaRen
                             string pid = "";
                             var x = FindModelDongleByModelMouse(labelDongleDevice_Vendor.Text, labelDongleDevice_Product.Text, ref vid, ref pid);
 
+                            if (x == "")
+                            {
+                                bPairInProgress = false;
+                                System.Windows.Forms.MessageBox.Show("Please set next device NO. relationship in setting.ini file!");
+                                return;
+                            }
 
                             System.Threading.Thread.Sleep(500);
 
@@ -1088,6 +1097,10 @@ namespace BridaRen
                             hidController.Execute(tbTargetMouseDev, sendBuff1, rcvBuff1,
                                 string.Format("GetSn[0x07]"), 1, Times, 3, false);
                         }
+                    }
+                    else
+                    {
+                        bPairInProgress = false;
                     }
                 }
             }

@@ -41,15 +41,14 @@ namespace FWUpdater
         }
 
         /// <summary>
-        /// Runs on the UI thread through the forms timer, so it can set the label directly. Only
-        /// the time of day of TimeStart is compared, and Duration keeps the span non-negative.
+        /// Runs on the UI thread through the forms timer, so it can set the label directly. The
+        /// span runs from TimeStart, date included, and Duration keeps it non-negative.
         /// </summary>
         public void timerCostTimeEventProcessor(Object source, EventArgs e)
         {
             // Display the elapsed time.
             DateTime timeNow = DateTime.Now;
-            TimeSpan timeCostTime = (timeNow.TimeOfDay);
-            timeCostTime = timeCostTime.Subtract(TimeStart.TimeOfDay);
+            TimeSpan timeCostTime = timeNow.Subtract(TimeStart);
             TimeSpan timeDuration = timeCostTime.Duration();
             // Shows fractional seconds, so 12,400 ms displays as "12.4 Sec".
             labelCostTime.Text = String.Format("{0} Sec", timeDuration.TotalMilliseconds / 1000);

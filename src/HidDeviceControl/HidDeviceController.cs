@@ -70,7 +70,7 @@ namespace HidDeviceControl
 				{
 					return result;
 				}
-				WriteReports(device, request, response);
+				result = WriteReports(device, request, response);
 			}
 			else
 			{
@@ -128,9 +128,10 @@ namespace HidDeviceControl
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool WriteReports(HidDevice device, byte[] request, byte[] response)
 		{
+			HidStream stream = null;
 			try
 			{
-				if (device.TryOpen(out var stream))
+				if (device.TryOpen(out stream))
 				{
 					// A repeat count of zero sends nothing.
 					for (int i = 0; i < repeatCount; i++)
@@ -150,6 +151,7 @@ namespace HidDeviceControl
 			}
 			catch (Exception)
 			{
+				stream?.Close();
 				return false;
 			}
 
@@ -160,9 +162,10 @@ namespace HidDeviceControl
 		public bool SendFeatureReports(HidDevice device, byte[] request, byte[] response, int operation)
 		{
 			bool result = false;
+			HidStream stream = null;
 			try
 			{
-				if (device.TryOpen(out var stream))
+				if (device.TryOpen(out stream))
 				{
 					if (useChecksum)
 					{
@@ -225,6 +228,7 @@ namespace HidDeviceControl
 			}
 			catch (Exception)
 			{
+				stream?.Close();
 				return false;
 			}
 

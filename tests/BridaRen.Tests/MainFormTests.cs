@@ -194,6 +194,27 @@ namespace BridaRen.Tests
         }
 
         [Fact]
+        public void PairClick_ThatStopsShort_LeavesTheButtonWorking()
+        {
+            Start("PoseidonUltimate", PoseidonDongle, PoseidonMouse);
+            PictureBox pair = Field<PictureBox>("picSuccess");
+            Label status = Field<Label>("labelTestStatus");
+
+            // The stand-in dongle cannot be opened, so its RF address stays unread.
+            Raise(pair, "OnClick", EventArgs.Empty);
+            status.Text = "";
+            Raise(pair, "OnClick", EventArgs.Empty);
+            Assert.Equal("DISCONNECT", status.Text);
+
+            // With an address shown, the mouse gives no 0xA1 reply.
+            Field<Label>("lbDongleRFAddress").Text = "12:34:56:78";
+            Raise(pair, "OnClick", EventArgs.Empty);
+            status.Text = "";
+            Raise(pair, "OnClick", EventArgs.Empty);
+            Assert.Equal("DISCONNECT", status.Text);
+        }
+
+        [Fact]
         public void Picker_OpensClosesAndAppliesTheRowUnderThePointer()
         {
             Start("PoseidonUltimate");
