@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using DeviceStandIn;
 using HidDeviceControl;
 using HidSharp;
 using Xunit;
@@ -9,21 +10,15 @@ namespace BridaRen.Tests
     public class HidDeviceControllerTests
     {
         /// <summary>
-        /// A device that opens, and whose stream keeps each output report written to it.
+        /// The stand-in's device, made to open: its stream keeps each output report written to it.
         /// </summary>
-        class RecordingDevice : HidDevice
+        class RecordingDevice : FileHidDevice
         {
             public readonly List<byte[]> Written = new List<byte[]>();
 
-            public override string DevicePath { get { return "recording"; } }
-            public override int VendorID { get { return 0x258A; } }
-            public override int ProductID { get { return 0x2011; } }
-            public override int ReleaseNumberBcd { get { return 0x0100; } }
-            public override int GetMaxFeatureReportLength() { return 65; }
-            public override int GetMaxInputReportLength() { return 65; }
-            public override int GetMaxOutputReportLength() { return 65; }
-            public override string GetFileSystemName() { return DevicePath; }
-            public override string GetFriendlyName() { return DevicePath; }
+            public RecordingDevice() : base("recording", "258A 2011 0100 65")
+            {
+            }
 
             protected override DeviceStream OpenDeviceDirectly(OpenConfiguration openConfig)
             {
