@@ -22,8 +22,8 @@ namespace FileLogging
         public FileLogWriter(string directoryName, string fileName)
         {
             // The same format joins the root with the folder, and the folder with the file name.
-            String directory = string.Format(StringTable.wc2TYr1A18(76), (object)logRoot, (object)directoryName);
-            filePath = string.Format(StringTable.wc2TYr1A18(76), (object)directory, (object)fileName);
+            String directory = string.Format(StringTable.Get(76), (object)logRoot, (object)directoryName);
+            filePath = string.Format(StringTable.Get(76), (object)directory, (object)fileName);
             if (!Directory.Exists(directory))
             {
                 Directory.CreateDirectory(directory);
@@ -42,9 +42,9 @@ namespace FileLogging
             try
             {
                 StringBuilder builder = new StringBuilder();
-                string timestamp; DateTime now = DateTime.Now; now = now.ToLocalTime(); timestamp = now.ToString(StringTable.wc2TYr1A18(94));
+                string timestamp; DateTime now = DateTime.Now; now = now.ToLocalTime(); timestamp = now.ToString(StringTable.Get(94));
                 // Nothing is added after the message, so callers must include any line break.
-                builder.Append(timestamp).Append(StringTable.wc2TYr1A18(136)).Append(message);
+                builder.Append(timestamp).Append(StringTable.Get(136)).Append(message);
                 writer.Write(builder.ToString());
                 // Flushing after each message keeps the file current even if CloseStreams is never
                 // called.
@@ -72,7 +72,7 @@ namespace FileLogging
                 {
                     // Append mode creates a missing file and keeps the lines already in it.
                     fileStream = new FileStream(filePath, FileMode.Append);
-                    Console.WriteLine(StringTable.wc2TYr1A18(142) + filePath);
+                    Console.WriteLine(StringTable.Get(142) + filePath);
                 }
                 if (writer == null)
                 {
@@ -113,7 +113,7 @@ namespace FileLogging
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         static FileLogWriter()
         {
-            logRoot = StringTable.wc2TYr1A18(162);
+            logRoot = StringTable.Get(162);
         }
     }
 }

@@ -7,15 +7,9 @@ namespace StringPool
 {
     internal static class StringTable
     {
-        public static string wc2TYr1A18(int offset)
-        {
-            return offset.ToString(CultureInfo.InvariantCulture);
-        }
-
-        // The two names reach one pool; their offsets never overlap.
         public static string Get(int offset)
         {
-            return wc2TYr1A18(offset);
+            return offset.ToString(CultureInfo.InvariantCulture);
         }
     }
 }

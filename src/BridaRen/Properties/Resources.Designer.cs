@@ -56,7 +56,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource01() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4236), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4236), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -65,7 +65,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource02() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4244), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4244), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -74,7 +74,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource03() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4280), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4280), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -83,7 +83,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource04() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4318), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4318), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -92,7 +92,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource05() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4352), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4352), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -101,7 +101,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource06() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4388), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4388), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -110,7 +110,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource07() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4428), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4428), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -119,7 +119,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource08() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4462), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4462), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -128,7 +128,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource09() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4498), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4498), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -137,7 +137,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource10() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4538), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4538), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -146,7 +146,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap ViewNameExpandedImage() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4572), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4572), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -155,7 +155,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource12() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4618), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4618), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -164,7 +164,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource13() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4680), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4680), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -173,7 +173,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource14() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4758), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4758), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -182,7 +182,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource15() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4770), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4770), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -191,7 +191,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource16() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4806), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4806), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -200,7 +200,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource17() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4844), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4844), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -209,7 +209,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource18() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4884), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4884), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -218,7 +218,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource19() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4930), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4930), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -227,7 +227,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource20() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(4980), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4980), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -236,7 +236,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource21() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5048), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5048), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -245,7 +245,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource22() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5086), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5086), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -254,7 +254,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource23() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5126), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5126), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -263,7 +263,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource24() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5186), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5186), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -272,7 +272,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource25() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5238), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5238), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -281,7 +281,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource26() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5298), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5298), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -290,7 +290,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource27() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5344), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5344), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -299,7 +299,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource28() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5394), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5394), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -308,7 +308,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource29() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5460), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5460), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -317,7 +317,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap ModelONOver550NameImage() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5474), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5474), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -326,7 +326,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource31() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5510), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5510), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -335,7 +335,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource32() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5552), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5552), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -344,7 +344,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource33() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5586), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5586), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -353,7 +353,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap ModelOUltimateWhiteNameImage() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5628), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5628), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -362,7 +362,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource35() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5674), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5674), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -371,7 +371,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource36() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5710), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5710), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -380,7 +380,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource37() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5752), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5752), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -389,7 +389,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource38() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5786), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5786), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -398,7 +398,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap ModelOUnder550NameImage() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5828), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5828), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -407,7 +407,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource40() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5874), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5874), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -416,7 +416,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource41() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5908), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5908), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -425,7 +425,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource42() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5944), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5944), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -434,7 +434,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource43() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5952), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5952), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -443,7 +443,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource44() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(5980), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5980), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -452,7 +452,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource45() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6012), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6012), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -461,7 +461,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource46() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6046), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6046), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -470,7 +470,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource47() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6086), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6086), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -479,7 +479,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource48() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6130), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6130), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -488,7 +488,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource49() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6168), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6168), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -497,7 +497,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource50() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6210), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6210), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -506,7 +506,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource51() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6244), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6244), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -515,7 +515,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource52() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6284), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6284), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -524,7 +524,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap ModelDOfflineTipsImage() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6328), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6328), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -533,7 +533,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource54() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6366), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6366), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -542,7 +542,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource55() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6420), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6420), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -551,7 +551,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource56() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6456), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6456), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -560,7 +560,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource57() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6480), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6480), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -569,7 +569,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource58() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6494), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6494), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -578,7 +578,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource59() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6510), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6510), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -587,7 +587,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource60() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6526), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6526), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -596,7 +596,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource61() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6550), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6550), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -605,7 +605,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource62() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6566), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6566), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -614,7 +614,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource63() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6602), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6602), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -623,7 +623,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource64() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6650), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6650), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -632,7 +632,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource65() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6700), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6700), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -641,7 +641,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource66() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6756), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6756), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -650,7 +650,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource67() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6816), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6816), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -659,7 +659,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource68() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6894), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6894), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -668,7 +668,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource69() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6942), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6942), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -677,7 +677,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource70() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(6992), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6992), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -686,7 +686,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource71() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(7054), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(7054), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -695,7 +695,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource72() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(7110), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(7110), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -704,7 +704,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource73() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(7170), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(7170), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -713,7 +713,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource74() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(7246), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(7246), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -722,7 +722,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource75() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(7280), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(7280), resourceCulture);
             return ((Bitmap)(obj));
         }
         
@@ -731,7 +731,7 @@ namespace BridaRen.Properties {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource76() {
-            object obj = ResourceManager.GetObject(StringPool.StringTable.wc2TYr1A18(7328), resourceCulture);
+            object obj = ResourceManager.GetObject(StringPool.StringTable.Get(7328), resourceCulture);
             return ((Bitmap)(obj));
         }
     }

@@ -51,7 +51,7 @@ namespace RFPair.Utils
         [MethodImplAttribute(MethodImplOptions.NoInlining)] private void WriteTrace(string message, MessageType type, string module)
         {
             // The format arguments are, in order: timestamp, severity name, module and message.
-            System.Diagnostics.Trace.WriteLine(String.Format(StringTable.wc2TYr1A18(0), DateTime.Now.ToString(StringTable.wc2TYr1A18(34)), type.ToString(), module, message));
+            System.Diagnostics.Trace.WriteLine(String.Format(StringTable.Get(0), DateTime.Now.ToString(StringTable.Get(34)), type.ToString(), module, message));
         }
     }
 }
