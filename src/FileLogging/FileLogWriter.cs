@@ -1,7 +1,6 @@
 using StringPool;
 using System;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Text;
 
 namespace FileLogging
@@ -18,7 +17,6 @@ namespace FileLogging
         private FileStream fileStream;
         private StreamWriter writer;
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public FileLogWriter(string directoryName, string fileName)
         {
             // The same format joins the root with the folder, and the folder with the file name.
@@ -30,7 +28,6 @@ namespace FileLogging
             }
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public void Write(string message)
         {
             // If opening fails, writer stays null. The write below then throws, the exception is
@@ -56,14 +53,12 @@ namespace FileLogging
             }
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public void WriteAndClose(string message)
         {
             Write(message);
             CloseStreams();
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void OpenStreams()
         {
             try
@@ -87,7 +82,6 @@ namespace FileLogging
 
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public void CloseStreams()
         {
             try
@@ -110,7 +104,6 @@ namespace FileLogging
             }
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         static FileLogWriter()
         {
             logRoot = StringTable.Get(162);

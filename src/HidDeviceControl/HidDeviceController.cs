@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 using System.Text;
 using System.Threading;
 using HidSharp;
@@ -28,19 +27,16 @@ namespace HidDeviceControl
 
 		private int createdTick;
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void RaiseLog(byte[] buffer, string log)
 		{
 			this.logCallback?.Invoke(buffer, log);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public HidDeviceController()
 		{
 			createdTick = Environment.TickCount;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void Configure(int length, bool checksum, string mode, string map, int repeat, int delay)
 		{
 			reportLength = length;
@@ -52,7 +48,6 @@ namespace HidDeviceControl
 			fieldMap = map.Trim();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool Execute(HidDevice device, byte[] request, byte[] response, string mode, int repeat, int delay, int operation = 3, bool checksum = false)
 		{
 			// These override the values set by Configure, but reportBuffer and fieldMap stay as
@@ -80,7 +75,6 @@ namespace HidDeviceControl
 			return result;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool SendMapped(HidDevice device, byte[] response, int operation)
 		{
 			bool result = false;
@@ -125,7 +119,6 @@ namespace HidDeviceControl
 			return result;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool WriteReports(HidDevice device, byte[] request, byte[] response)
 		{
 			HidStream stream = null;
@@ -158,7 +151,6 @@ namespace HidDeviceControl
 			return true;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool SendFeatureReports(HidDevice device, byte[] request, byte[] response, int operation)
 		{
 			bool result = false;
@@ -235,7 +227,6 @@ namespace HidDeviceControl
 			return result;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string ReadField(byte[] report, string field)
 		{
 			// An unrecognised field name yields an empty string.

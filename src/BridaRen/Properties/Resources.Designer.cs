@@ -4,7 +4,6 @@ namespace BridaRen.Properties {
     using System.Globalization;
     using System.ComponentModel;
     using System.CodeDom.Compiler;
-    using System.Runtime.CompilerServices;
     using System.Diagnostics;
     using System.Drawing;
     
@@ -16,7 +15,6 @@ namespace BridaRen.Properties {
         
         private static CultureInfo resourceCulture;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal Resources() {
         }
 
@@ -25,7 +23,6 @@ namespace BridaRen.Properties {
         /// </summary>
         [EditorBrowsable(EditorBrowsableState.Advanced)]
         internal static ResourceManager ResourceManager {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
                     ResourceManager temp = new ResourceManager("BridaRen.Properties.Resources", typeof(Resources).Assembly);
@@ -41,11 +38,9 @@ namespace BridaRen.Properties {
         /// </summary>
         [EditorBrowsable(EditorBrowsableState.Advanced)]
         internal static CultureInfo Culture {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return resourceCulture;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 resourceCulture = value;
             }
@@ -54,7 +49,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource01() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4236), resourceCulture);
             return ((Bitmap)(obj));
@@ -63,7 +57,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource02() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4244), resourceCulture);
             return ((Bitmap)(obj));
@@ -72,7 +65,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource03() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4280), resourceCulture);
             return ((Bitmap)(obj));
@@ -81,7 +73,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource04() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4318), resourceCulture);
             return ((Bitmap)(obj));
@@ -90,7 +81,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource05() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4352), resourceCulture);
             return ((Bitmap)(obj));
@@ -99,7 +89,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource06() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4388), resourceCulture);
             return ((Bitmap)(obj));
@@ -108,7 +97,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource07() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4428), resourceCulture);
             return ((Bitmap)(obj));
@@ -117,7 +105,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource08() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4462), resourceCulture);
             return ((Bitmap)(obj));
@@ -126,7 +113,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource09() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4498), resourceCulture);
             return ((Bitmap)(obj));
@@ -135,7 +121,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource10() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4538), resourceCulture);
             return ((Bitmap)(obj));
@@ -144,7 +129,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap ViewNameExpandedImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4572), resourceCulture);
             return ((Bitmap)(obj));
@@ -153,7 +137,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource12() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4618), resourceCulture);
             return ((Bitmap)(obj));
@@ -162,7 +145,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource13() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4680), resourceCulture);
             return ((Bitmap)(obj));
@@ -171,7 +153,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource14() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4758), resourceCulture);
             return ((Bitmap)(obj));
@@ -180,7 +161,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource15() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4770), resourceCulture);
             return ((Bitmap)(obj));
@@ -189,7 +169,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource16() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4806), resourceCulture);
             return ((Bitmap)(obj));
@@ -198,7 +177,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource17() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4844), resourceCulture);
             return ((Bitmap)(obj));
@@ -207,7 +185,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource18() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4884), resourceCulture);
             return ((Bitmap)(obj));
@@ -216,7 +193,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource19() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4930), resourceCulture);
             return ((Bitmap)(obj));
@@ -225,7 +201,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource20() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4980), resourceCulture);
             return ((Bitmap)(obj));
@@ -234,7 +209,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource21() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5048), resourceCulture);
             return ((Bitmap)(obj));
@@ -243,7 +217,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource22() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5086), resourceCulture);
             return ((Bitmap)(obj));
@@ -252,7 +225,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource23() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5126), resourceCulture);
             return ((Bitmap)(obj));
@@ -261,7 +233,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource24() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5186), resourceCulture);
             return ((Bitmap)(obj));
@@ -270,7 +241,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource25() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5238), resourceCulture);
             return ((Bitmap)(obj));
@@ -279,7 +249,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource26() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5298), resourceCulture);
             return ((Bitmap)(obj));
@@ -288,7 +257,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource27() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5344), resourceCulture);
             return ((Bitmap)(obj));
@@ -297,7 +265,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource28() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5394), resourceCulture);
             return ((Bitmap)(obj));
@@ -306,7 +273,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource29() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5460), resourceCulture);
             return ((Bitmap)(obj));
@@ -315,7 +281,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap ModelONOver550NameImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5474), resourceCulture);
             return ((Bitmap)(obj));
@@ -324,7 +289,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource31() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5510), resourceCulture);
             return ((Bitmap)(obj));
@@ -333,7 +297,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource32() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5552), resourceCulture);
             return ((Bitmap)(obj));
@@ -342,7 +305,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource33() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5586), resourceCulture);
             return ((Bitmap)(obj));
@@ -351,7 +313,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap ModelOUltimateWhiteNameImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5628), resourceCulture);
             return ((Bitmap)(obj));
@@ -360,7 +321,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource35() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5674), resourceCulture);
             return ((Bitmap)(obj));
@@ -369,7 +329,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource36() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5710), resourceCulture);
             return ((Bitmap)(obj));
@@ -378,7 +337,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource37() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5752), resourceCulture);
             return ((Bitmap)(obj));
@@ -387,7 +345,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource38() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5786), resourceCulture);
             return ((Bitmap)(obj));
@@ -396,7 +353,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap ModelOUnder550NameImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5828), resourceCulture);
             return ((Bitmap)(obj));
@@ -405,7 +361,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource40() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5874), resourceCulture);
             return ((Bitmap)(obj));
@@ -414,7 +369,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource41() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5908), resourceCulture);
             return ((Bitmap)(obj));
@@ -423,7 +377,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource42() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5944), resourceCulture);
             return ((Bitmap)(obj));
@@ -432,7 +385,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource43() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5952), resourceCulture);
             return ((Bitmap)(obj));
@@ -441,7 +393,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource44() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5980), resourceCulture);
             return ((Bitmap)(obj));
@@ -450,7 +401,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource45() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6012), resourceCulture);
             return ((Bitmap)(obj));
@@ -459,7 +409,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource46() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6046), resourceCulture);
             return ((Bitmap)(obj));
@@ -468,7 +417,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource47() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6086), resourceCulture);
             return ((Bitmap)(obj));
@@ -477,7 +425,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource48() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6130), resourceCulture);
             return ((Bitmap)(obj));
@@ -486,7 +433,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource49() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6168), resourceCulture);
             return ((Bitmap)(obj));
@@ -495,7 +441,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource50() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6210), resourceCulture);
             return ((Bitmap)(obj));
@@ -504,7 +449,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource51() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6244), resourceCulture);
             return ((Bitmap)(obj));
@@ -513,7 +457,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource52() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6284), resourceCulture);
             return ((Bitmap)(obj));
@@ -522,7 +465,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap ModelDOfflineTipsImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6328), resourceCulture);
             return ((Bitmap)(obj));
@@ -531,7 +473,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource54() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6366), resourceCulture);
             return ((Bitmap)(obj));
@@ -540,7 +481,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource55() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6420), resourceCulture);
             return ((Bitmap)(obj));
@@ -549,7 +489,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource56() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6456), resourceCulture);
             return ((Bitmap)(obj));
@@ -558,7 +497,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource57() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6480), resourceCulture);
             return ((Bitmap)(obj));
@@ -567,7 +505,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource58() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6494), resourceCulture);
             return ((Bitmap)(obj));
@@ -576,7 +513,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource59() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6510), resourceCulture);
             return ((Bitmap)(obj));
@@ -585,7 +521,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource60() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6526), resourceCulture);
             return ((Bitmap)(obj));
@@ -594,7 +529,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource61() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6550), resourceCulture);
             return ((Bitmap)(obj));
@@ -603,7 +537,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource62() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6566), resourceCulture);
             return ((Bitmap)(obj));
@@ -612,7 +545,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource63() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6602), resourceCulture);
             return ((Bitmap)(obj));
@@ -621,7 +553,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource64() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6650), resourceCulture);
             return ((Bitmap)(obj));
@@ -630,7 +561,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource65() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6700), resourceCulture);
             return ((Bitmap)(obj));
@@ -639,7 +569,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource66() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6756), resourceCulture);
             return ((Bitmap)(obj));
@@ -648,7 +577,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource67() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6816), resourceCulture);
             return ((Bitmap)(obj));
@@ -657,7 +585,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource68() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6894), resourceCulture);
             return ((Bitmap)(obj));
@@ -666,7 +593,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource69() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6942), resourceCulture);
             return ((Bitmap)(obj));
@@ -675,7 +601,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource70() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6992), resourceCulture);
             return ((Bitmap)(obj));
@@ -684,7 +609,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource71() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(7054), resourceCulture);
             return ((Bitmap)(obj));
@@ -693,7 +617,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource72() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(7110), resourceCulture);
             return ((Bitmap)(obj));
@@ -702,7 +625,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource73() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(7170), resourceCulture);
             return ((Bitmap)(obj));
@@ -711,7 +633,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource74() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(7246), resourceCulture);
             return ((Bitmap)(obj));
@@ -720,7 +641,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource75() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(7280), resourceCulture);
             return ((Bitmap)(obj));
@@ -729,7 +649,6 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap BitmapResource76() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(7328), resourceCulture);
             return ((Bitmap)(obj));

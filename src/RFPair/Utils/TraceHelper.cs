@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 using StringPool;
 
 namespace RFPair.Utils
@@ -8,14 +7,14 @@ namespace RFPair.Utils
     {
         private static TraceHelper instance;
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)] private TraceHelper()
+        private TraceHelper()
         {
         }
 
         /// <summary>
         /// Created on first call and reused afterwards, so every caller shares one instance.
         /// </summary>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)] public static TraceHelper GetInstance()
+        public static TraceHelper GetInstance()
         {
             if (instance == null)
             {
@@ -24,7 +23,7 @@ namespace RFPair.Utils
             return instance;
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)] public void Error(String message, String module)
+        public void Error(String message, String module)
         {
             this.WriteTrace(message, MessageType.Error, module);
         }
@@ -33,22 +32,22 @@ namespace RFPair.Utils
         /// Only the stack trace is written, not the exception message. A null ex throws before
         /// anything is traced.
         /// </summary>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)] public void Error(Exception ex, String module)
+        public void Error(Exception ex, String module)
         {
             this.WriteTrace(ex.StackTrace, MessageType.Error, module);
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)] public void Warning(String message, String module)
+        public void Warning(String message, String module)
         {
             this.WriteTrace(message, MessageType.Warning, module);
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)] public void Info(String message, String module)
+        public void Info(String message, String module)
         {
             this.WriteTrace(message, MessageType.Information, module);
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)] private void WriteTrace(string message, MessageType type, string module)
+        private void WriteTrace(string message, MessageType type, string module)
         {
             // The format arguments are, in order: timestamp, severity name, module and message.
             System.Diagnostics.Trace.WriteLine(String.Format(StringTable.Get(0), DateTime.Now.ToString(StringTable.Get(34)), type.ToString(), module, message));
