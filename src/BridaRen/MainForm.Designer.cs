@@ -211,7 +211,7 @@ namespace BridaRen
             // PicViewNamesLarge
             // 
             this.PicViewNamesLarge.BackColor = System.Drawing.Color.Transparent;
-            this.PicViewNamesLarge.BackgroundImage = global::BridaRen.Properties.Resources.BitmapResource10();
+            this.PicViewNamesLarge.BackgroundImage = global::BridaRen.Properties.Resources.ModelListImage();
             this.PicViewNamesLarge.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.PicViewNamesLarge.Location = new System.Drawing.Point(33, 137);
             this.PicViewNamesLarge.Name = "PicViewNamesLarge";
@@ -225,7 +225,7 @@ namespace BridaRen
             // picViewName
             // 
             this.picViewName.BackColor = System.Drawing.Color.Transparent;
-            this.picViewName.BackgroundImage = global::BridaRen.Properties.Resources.BitmapResource18();
+            this.picViewName.BackgroundImage = global::BridaRen.Properties.Resources.ModelD2MiniBackImage();
             this.picViewName.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.picViewName.Location = new System.Drawing.Point(20, 96);
             this.picViewName.Name = "picViewName";
@@ -236,7 +236,7 @@ namespace BridaRen
             // 
             // picSuccess
             // 
-            this.picSuccess.BackgroundImage = global::BridaRen.Properties.Resources.BitmapResource56();
+            this.picSuccess.BackgroundImage = global::BridaRen.Properties.Resources.PairButtonImage();
             this.picSuccess.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.picSuccess.Cursor = System.Windows.Forms.Cursors.Hand;
             this.picSuccess.Location = new System.Drawing.Point(354, 598);
@@ -248,7 +248,7 @@ namespace BridaRen
             // 
             // picFail
             // 
-            this.picFail.BackgroundImage = global::BridaRen.Properties.Resources.BitmapResource43();
+            this.picFail.BackgroundImage = global::BridaRen.Properties.Resources.PairButtonDisabledImage();
             this.picFail.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.picFail.Location = new System.Drawing.Point(354, 598);
             this.picFail.Name = "picFail";
@@ -259,7 +259,7 @@ namespace BridaRen
             // PicMouseSearched
             // 
             this.PicMouseSearched.BackColor = System.Drawing.Color.Transparent;
-            this.PicMouseSearched.BackgroundImage = global::BridaRen.Properties.Resources.BitmapResource02();
+            this.PicMouseSearched.BackgroundImage = global::BridaRen.Properties.Resources.MouseFoundImage();
             this.PicMouseSearched.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.PicMouseSearched.Location = new System.Drawing.Point(668, 373);
             this.PicMouseSearched.Name = "PicMouseSearched";
@@ -270,7 +270,7 @@ namespace BridaRen
             // PicMouse
             // 
             this.PicMouse.BackColor = System.Drawing.Color.Transparent;
-            this.PicMouse.BackgroundImage = global::BridaRen.Properties.Resources.BitmapResource03();
+            this.PicMouse.BackgroundImage = global::BridaRen.Properties.Resources.MouseNotFoundImage();
             this.PicMouse.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.PicMouse.Location = new System.Drawing.Point(668, 373);
             this.PicMouse.Name = "PicMouse";
@@ -281,7 +281,7 @@ namespace BridaRen
             // PicDongleSearched
             // 
             this.PicDongleSearched.BackColor = System.Drawing.Color.Transparent;
-            this.PicDongleSearched.BackgroundImage = global::BridaRen.Properties.Resources.BitmapResource40();
+            this.PicDongleSearched.BackgroundImage = global::BridaRen.Properties.Resources.DongleFoundImage();
             this.PicDongleSearched.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.PicDongleSearched.Location = new System.Drawing.Point(229, 373);
             this.PicDongleSearched.Name = "PicDongleSearched";
@@ -292,7 +292,7 @@ namespace BridaRen
             // PicDongle
             // 
             this.PicDongle.BackColor = System.Drawing.Color.Transparent;
-            this.PicDongle.BackgroundImage = global::BridaRen.Properties.Resources.BitmapResource41();
+            this.PicDongle.BackgroundImage = global::BridaRen.Properties.Resources.DongleNotFoundImage();
             this.PicDongle.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.PicDongle.Location = new System.Drawing.Point(229, 373);
             this.PicDongle.Name = "PicDongle";
@@ -302,7 +302,7 @@ namespace BridaRen
             // 
             // PicBackImage
             // 
-            this.PicBackImage.BackgroundImage = global::BridaRen.Properties.Resources.BitmapResource29();
+            this.PicBackImage.BackgroundImage = global::BridaRen.Properties.Resources.DefaultBackImage();
             this.PicBackImage.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.PicBackImage.Location = new System.Drawing.Point(1, 0);
             this.PicBackImage.Name = "PicBackImage";

@@ -159,7 +159,7 @@ namespace BridaRen
             {
                 picViewName.Click -= PicViewName_Click;
                 picViewName.Visible = false;
-                PicBackImage.BackgroundImage = Properties.Resources.BitmapResource29();
+                PicBackImage.BackgroundImage = Properties.Resources.DefaultBackImage();
             }
             else
             {
@@ -228,60 +228,60 @@ namespace BridaRen
             // designer images.
             if (strModelNo.Contains("PoseidonUltimate"))
             {
-                picViewName.BackgroundImage = Properties.Resources.BitmapResource37();
-                PicBackImage.BackgroundImage = Properties.Resources.BitmapResource21();
+                picViewName.BackgroundImage = Properties.Resources.PoseidonUltimateNameImage();
+                PicBackImage.BackgroundImage = Properties.Resources.PoseidonUltimateBackImage();
             }
             else if (strModelNo.Contains("Model_D_Ultimate"))
             {
-                picViewName.BackgroundImage = Properties.Resources.BitmapResource35();
-                PicBackImage.BackgroundImage = Properties.Resources.BitmapResource22();
+                picViewName.BackgroundImage = Properties.Resources.ModelDUltimateNameImage();
+                PicBackImage.BackgroundImage = Properties.Resources.ModelDUltimateBackImage();
             }
             else if (strModelNo.Contains("Model_O2Ultimate_White"))
             {
-                picViewName.BackgroundImage = Properties.Resources.BitmapResource32();
-                PicBackImage.BackgroundImage = Properties.Resources.BitmapResource16();
+                picViewName.BackgroundImage = Properties.Resources.ModelO2UltimateWhiteNameImage();
+                PicBackImage.BackgroundImage = Properties.Resources.ModelO2UltimateWhiteBackImage();
             }
             else if (strModelNo.Contains("ModelOUltimateWhite"))
             {
                 picViewName.BackgroundImage = Properties.Resources.ModelOUltimateWhiteNameImage();
-                PicBackImage.BackgroundImage = Properties.Resources.BitmapResource17();
+                PicBackImage.BackgroundImage = Properties.Resources.ModelOUltimateWhiteBackImage();
             }
             else if (!strModelNo.Contains("GamingDongleKit1Golden"))
             {
                 if (strModelNo.Contains("ModelD_Offline_Mice"))
                 {
-                    picViewName.BackgroundImage = Properties.Resources.BitmapResource36();
-                    PicBackImage.BackgroundImage = Properties.Resources.BitmapResource24();
+                    picViewName.BackgroundImage = Properties.Resources.ModelDOfflineNameImage();
+                    PicBackImage.BackgroundImage = Properties.Resources.ModelDOfflineBackImage();
                 }
                 else if (strModelNo.Contains("ModelOFox_Mice"))
                 {
-                    picViewName.BackgroundImage = Properties.Resources.BitmapResource31();
-                    PicBackImage.BackgroundImage = Properties.Resources.BitmapResource20();
+                    picViewName.BackgroundImage = Properties.Resources.ModelOFoxNameImage();
+                    PicBackImage.BackgroundImage = Properties.Resources.ModelOFoxBackImage();
                 }
                 else if (strModelNo.Contains("ModelO2_Mice"))
                 {
-                    picViewName.BackgroundImage = Properties.Resources.BitmapResource75();
-                    PicBackImage.BackgroundImage = Properties.Resources.BitmapResource28();
+                    picViewName.BackgroundImage = Properties.Resources.ModelO2NameImage();
+                    PicBackImage.BackgroundImage = Properties.Resources.ModelO2BackImage();
                 }
                 else if (strModelNo.Contains("ModelONOver550_Mice"))
                 {
                     picViewName.BackgroundImage = Properties.Resources.ModelONOver550NameImage();
-                    PicBackImage.BackgroundImage = Properties.Resources.BitmapResource27();
+                    PicBackImage.BackgroundImage = Properties.Resources.ModelONOver550BackImage();
                 }
                 else if (strModelNo.Contains("ModelOUnder550_Mice"))
                 {
                     picViewName.BackgroundImage = Properties.Resources.ModelOUnder550NameImage();
-                    PicBackImage.BackgroundImage = Properties.Resources.BitmapResource19();
+                    PicBackImage.BackgroundImage = Properties.Resources.ModelOUnder550BackImage();
                 }
                 else if (strModelNo.Contains("ModelO1piUltimate"))
                 {
-                    picViewName.BackgroundImage = Properties.Resources.BitmapResource38();
-                    PicBackImage.BackgroundImage = Properties.Resources.BitmapResource26();
+                    picViewName.BackgroundImage = Properties.Resources.ModelO1piUltimateNameImage();
+                    PicBackImage.BackgroundImage = Properties.Resources.ModelO1piUltimateBackImage();
                 }
                 else if (strModelNo.Contains("Model_D2_Mini_Mice"))
                 {
-                    picViewName.BackgroundImage = Properties.Resources.BitmapResource33();
-                    PicBackImage.BackgroundImage = Properties.Resources.BitmapResource18();
+                    picViewName.BackgroundImage = Properties.Resources.ModelD2MiniNameImage();
+                    PicBackImage.BackgroundImage = Properties.Resources.ModelD2MiniBackImage();
                 }
             }
 
@@ -579,61 +579,61 @@ namespace BridaRen
 
                         if (strSelectModelNo.Contains("PoseidonUltimate"))
                         {
-                            PsForm.picMain.Image = Properties.Resources.BitmapResource68();
+                            PsForm.picMain.Image = Properties.Resources.PoseidonUltimatePairSuccessImage();
 
-                            PsForm.picModelNoPairTips.BackgroundImage = Properties.Resources.BitmapResource55();
+                            PsForm.picModelNoPairTips.BackgroundImage = Properties.Resources.PoseidonUltimateTipsImage();
                         }
                         else if (strSelectModelNo.Contains("Model_D_Ultimate"))
                         {
-                            PsForm.picMain.Image = Properties.Resources.BitmapResource69();
+                            PsForm.picMain.Image = Properties.Resources.ModelDUltimatePairSuccessImage();
 
-                            PsForm.picModelNoPairTips.BackgroundImage = Properties.Resources.BitmapResource50();
+                            PsForm.picModelNoPairTips.BackgroundImage = Properties.Resources.ModelDUltimateTipsImage();
                         }
                         else if (strSelectModelNo.Contains("Model_O2Ultimate_White"))
                         {
-                            PsForm.picMain.Image = Properties.Resources.BitmapResource63();
+                            PsForm.picMain.Image = Properties.Resources.ModelO2UltimateWhitePairSuccessImage();
 
-                            PsForm.picModelNoPairTips.BackgroundImage = Properties.Resources.BitmapResource44();
+                            PsForm.picModelNoPairTips.BackgroundImage = Properties.Resources.ModelO2UltimateWhiteTipsImage();
                         }
                         else if (strSelectModelNo.Contains("ModelOUltimateWhite"))
                         {
-                            PsForm.picMain.Image = Properties.Resources.BitmapResource64();
+                            PsForm.picMain.Image = Properties.Resources.ModelOUltimateWhitePairSuccessImage();
 
-                            PsForm.picModelNoPairTips.BackgroundImage = Properties.Resources.BitmapResource45();
+                            PsForm.picModelNoPairTips.BackgroundImage = Properties.Resources.ModelOUltimateWhiteTipsImage();
                         }
                         else if (strSelectModelNo.Contains("GamingDongleKit1Golden"))
                         {
-                            PsForm.picModelNoPairTips.BackgroundImage = Properties.Resources.BitmapResource49();
+                            PsForm.picModelNoPairTips.BackgroundImage = Properties.Resources.GamingDongleKit1GoldenTipsImage();
                         }
                         else if (strSelectModelNo.Contains("ModelD_Offline_Mice"))
                         {
-                            PsForm.picMain.Image = Properties.Resources.BitmapResource70();
+                            PsForm.picMain.Image = Properties.Resources.ModelDOfflinePairSuccessImage();
 
                             PsForm.picModelNoPairTips.BackgroundImage = Properties.Resources.ModelDOfflineTipsImage();
                         }
                         else if (strSelectModelNo.Contains("ModelOFox_Mice"))
                         {
-                            PsForm.picMain.Image = Properties.Resources.BitmapResource67();
+                            PsForm.picMain.Image = Properties.Resources.ModelOFoxPairSuccessImage();
 
-                            PsForm.picModelNoPairTips.BackgroundImage = Properties.Resources.BitmapResource48();
+                            PsForm.picModelNoPairTips.BackgroundImage = Properties.Resources.ModelOFoxTipsImage();
                         }
                         else if (strSelectModelNo.Contains("ModelO2_Mice"))
                         {
-                            PsForm.picMain.Image = Properties.Resources.BitmapResource73();
+                            PsForm.picMain.Image = Properties.Resources.ModelO2PairSuccessImage();
 
-                            PsForm.picModelNoPairTips.BackgroundImage = Properties.Resources.BitmapResource54();
+                            PsForm.picModelNoPairTips.BackgroundImage = Properties.Resources.ModelO2TipsImage();
                         }
                         else if (strSelectModelNo.Contains("ModelONOver550_Mice"))
                         {
-                            PsForm.picMain.Image = Properties.Resources.BitmapResource72();
+                            PsForm.picMain.Image = Properties.Resources.ModelONOver550PairSuccessImage();
 
-                            PsForm.picModelNoPairTips.BackgroundImage = Properties.Resources.BitmapResource52();
+                            PsForm.picModelNoPairTips.BackgroundImage = Properties.Resources.ModelONOver550TipsImage();
                         }
                         else if (strSelectModelNo.Contains("ModelOUnder550_Mice"))
                         {
-                            PsForm.picMain.Image = Properties.Resources.BitmapResource66();
+                            PsForm.picMain.Image = Properties.Resources.ModelOUnder550PairSuccessImage();
 
-                            PsForm.picModelNoPairTips.BackgroundImage = Properties.Resources.BitmapResource47();
+                            PsForm.picModelNoPairTips.BackgroundImage = Properties.Resources.ModelOUnder550TipsImage();
                         }
                         // The resource accessors are called as methods, and the images they
                         // replace are not disposed here. Collecting, waiting for finalizers and
@@ -1287,17 +1287,17 @@ namespace BridaRen
 
             if (strSelectModelNo.Contains("ModelO1piUltimate"))
             {
-                PsForm.picMain.Image = Properties.Resources.BitmapResource71();
+                PsForm.picMain.Image = Properties.Resources.ModelO1piUltimatePairSuccessImage();
 
-                PsForm.picModelNoPairTips.BackgroundImage = Properties.Resources.BitmapResource51();
+                PsForm.picModelNoPairTips.BackgroundImage = Properties.Resources.ModelO1piUltimateTipsImage();
 
                 SelectModelOK(9);
             }
             if (strSelectModelNo.Contains("Model_D2_Mini_Mice"))
             {
-                PsForm.picMain.Image = Properties.Resources.BitmapResource65();
+                PsForm.picMain.Image = Properties.Resources.ModelD2MiniPairSuccessImage();
 
-                PsForm.picModelNoPairTips.BackgroundImage = Properties.Resources.BitmapResource46();
+                PsForm.picModelNoPairTips.BackgroundImage = Properties.Resources.ModelD2MiniTipsImage();
 
                 SelectModelOK(11);
 
@@ -1461,7 +1461,7 @@ namespace BridaRen
             }
             else
             {
-                picViewName.BackgroundImage = Properties.Resources.BitmapResource12();
+                picViewName.BackgroundImage = Properties.Resources.ViewNameCollapsedImage();
                 bViewNameOnClick = false;
                 PicViewNamesLarge.Visible = false;
             }
@@ -1481,52 +1481,52 @@ namespace BridaRen
             switch (index)
             {
                 case 1:
-                    picViewName.BackgroundImage = Properties.Resources.BitmapResource37();
-                    PicBackImage.BackgroundImage = Properties.Resources.BitmapResource21();
+                    picViewName.BackgroundImage = Properties.Resources.PoseidonUltimateNameImage();
+                    PicBackImage.BackgroundImage = Properties.Resources.PoseidonUltimateBackImage();
 
                     strSelectModelNo = "PoseidonUltimate";
                     break;
                 case 2:
-                    picViewName.BackgroundImage = Properties.Resources.BitmapResource35();
-                    PicBackImage.BackgroundImage = Properties.Resources.BitmapResource22();
+                    picViewName.BackgroundImage = Properties.Resources.ModelDUltimateNameImage();
+                    PicBackImage.BackgroundImage = Properties.Resources.ModelDUltimateBackImage();
                     strSelectModelNo = "Model_D_Ultimate";
                     break;
                 case 3:
-                    picViewName.BackgroundImage = Properties.Resources.BitmapResource32();
-                    PicBackImage.BackgroundImage = Properties.Resources.BitmapResource16();
+                    picViewName.BackgroundImage = Properties.Resources.ModelO2UltimateWhiteNameImage();
+                    PicBackImage.BackgroundImage = Properties.Resources.ModelO2UltimateWhiteBackImage();
                     strSelectModelNo = "Model_O2Ultimate_White";
                     break;
                 case 4:
                     picViewName.BackgroundImage = Properties.Resources.ModelOUltimateWhiteNameImage();
-                    PicBackImage.BackgroundImage = Properties.Resources.BitmapResource17();
+                    PicBackImage.BackgroundImage = Properties.Resources.ModelOUltimateWhiteBackImage();
                     strSelectModelNo = "ModelOUltimateWhite";
                     break;
                 case 5:
-                    picViewName.BackgroundImage = Properties.Resources.BitmapResource36();
-                    PicBackImage.BackgroundImage = Properties.Resources.BitmapResource24();
+                    picViewName.BackgroundImage = Properties.Resources.ModelDOfflineNameImage();
+                    PicBackImage.BackgroundImage = Properties.Resources.ModelDOfflineBackImage();
                     strSelectModelNo = "ModelD_Offline_Mice";
                     break;
                 case 6:
-                    picViewName.BackgroundImage = Properties.Resources.BitmapResource31();
-                    PicBackImage.BackgroundImage = Properties.Resources.BitmapResource20();
+                    picViewName.BackgroundImage = Properties.Resources.ModelOFoxNameImage();
+                    PicBackImage.BackgroundImage = Properties.Resources.ModelOFoxBackImage();
                     strSelectModelNo = "ModelOFox_Mice";
                     break;
                 case 7:
-                    picViewName.BackgroundImage = Properties.Resources.BitmapResource75();
-                    PicBackImage.BackgroundImage = Properties.Resources.BitmapResource28();
+                    picViewName.BackgroundImage = Properties.Resources.ModelO2NameImage();
+                    PicBackImage.BackgroundImage = Properties.Resources.ModelO2BackImage();
                     strSelectModelNo = "ModelO2_Mice";
                     break;
                 case 8:
                     picViewName.BackgroundImage = Properties.Resources.ModelONOver550NameImage();
-                    PicBackImage.BackgroundImage = Properties.Resources.BitmapResource27();
+                    PicBackImage.BackgroundImage = Properties.Resources.ModelONOver550BackImage();
                     strSelectModelNo = "ModelONOver550_Mice";
                     labelBaseOnImage.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold))), System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                     labelBaseOnImage.Text = "Model I Pro-High Precision;Base On Model O2 PRO ";
                     labelBaseOnImage.Visible = true;
                     break;
                 case 9:
-                    picViewName.BackgroundImage = Properties.Resources.BitmapResource38();
-                    PicBackImage.BackgroundImage = Properties.Resources.BitmapResource26();
+                    picViewName.BackgroundImage = Properties.Resources.ModelO1piUltimateNameImage();
+                    PicBackImage.BackgroundImage = Properties.Resources.ModelO1piUltimateBackImage();
                     strSelectModelNo = "ModelO1piUltimate";
                     labelBaseOnImage.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold))), System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                     labelBaseOnImage.Text = "Model D Small White Mouse；Development On Basic Model D ";
@@ -1534,23 +1534,23 @@ namespace BridaRen
                     break;
                 case 10:
                     picViewName.BackgroundImage = Properties.Resources.ModelOUnder550NameImage();
-                    PicBackImage.BackgroundImage = Properties.Resources.BitmapResource19();
+                    PicBackImage.BackgroundImage = Properties.Resources.ModelOUnder550BackImage();
                     strSelectModelNo = "ModelOUnder550_Mice";
                     labelBaseOnImage.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold))), System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                     labelBaseOnImage.Text = "Model I Pro-High Precision;Base On Model O2 PRO ";
                     labelBaseOnImage.Visible = true;
                     break;
                 case 11:
-                    picViewName.BackgroundImage = Properties.Resources.BitmapResource33();
-                    PicBackImage.BackgroundImage = Properties.Resources.BitmapResource18();
+                    picViewName.BackgroundImage = Properties.Resources.ModelD2MiniNameImage();
+                    PicBackImage.BackgroundImage = Properties.Resources.ModelD2MiniBackImage();
                     strSelectModelNo = "Model_D2_Mini_Mice";
                     labelBaseOnImage.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold))), System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                     labelBaseOnImage.Text = "Model D Small White Mouse；Development On Basic Model D ";
                     labelBaseOnImage.Visible = true;
                     break;
                 default:
-                    picViewName.BackgroundImage = Properties.Resources.BitmapResource37();
-                    PicBackImage.BackgroundImage = Properties.Resources.BitmapResource21();
+                    picViewName.BackgroundImage = Properties.Resources.PoseidonUltimateNameImage();
+                    PicBackImage.BackgroundImage = Properties.Resources.PoseidonUltimateBackImage();
                     strSelectModelNo = "PoseidonUltimate";
                     break;
             }
@@ -1736,13 +1736,13 @@ namespace BridaRen
                 switch (nBackgroundFrame)
                 {
                     case 1:
-                        PicBackImage.BackgroundImage = Properties.Resources.BitmapResource24();
+                        PicBackImage.BackgroundImage = Properties.Resources.ModelDOfflineBackImage();
                         break;
                     case 2:
-                        PicBackImage.BackgroundImage = Properties.Resources.BitmapResource25();
+                        PicBackImage.BackgroundImage = Properties.Resources.ModelDOfflineBackFrame2();
                         break;
                     case 3:
-                        PicBackImage.BackgroundImage = Properties.Resources.BitmapResource23();
+                        PicBackImage.BackgroundImage = Properties.Resources.ModelDOfflineBackFrame3();
                         nBackgroundFrame = 0;
                         break;
                     default:

@@ -311,7 +311,7 @@ namespace BridaRen.Tests
                 PictureBox back = Field<PictureBox>("PicBackImage");
                 Assert.True(timer2.Enabled);
 
-                Func<Bitmap>[] frames = { Properties.Resources.BitmapResource24, Properties.Resources.BitmapResource25, Properties.Resources.BitmapResource23, Properties.Resources.BitmapResource24 };
+                Func<Bitmap>[] frames = { Properties.Resources.ModelDOfflineBackImage, Properties.Resources.ModelDOfflineBackFrame2, Properties.Resources.ModelDOfflineBackFrame3, Properties.Resources.ModelDOfflineBackImage };
                 foreach (Func<Bitmap> frame in frames)
                 {
                     Raise(timer2, "OnTick", EventArgs.Empty);

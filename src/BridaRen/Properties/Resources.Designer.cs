@@ -57,7 +57,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource02() {
+        internal static Bitmap MouseFoundImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4244), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -65,7 +65,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource03() {
+        internal static Bitmap MouseNotFoundImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4280), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -121,7 +121,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource10() {
+        internal static Bitmap ModelListImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4538), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -137,7 +137,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource12() {
+        internal static Bitmap ViewNameCollapsedImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4618), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -169,7 +169,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource16() {
+        internal static Bitmap ModelO2UltimateWhiteBackImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4806), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -177,7 +177,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource17() {
+        internal static Bitmap ModelOUltimateWhiteBackImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4844), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -185,7 +185,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource18() {
+        internal static Bitmap ModelD2MiniBackImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4884), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -193,7 +193,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource19() {
+        internal static Bitmap ModelOUnder550BackImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4930), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -201,7 +201,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource20() {
+        internal static Bitmap ModelOFoxBackImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(4980), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -209,7 +209,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource21() {
+        internal static Bitmap PoseidonUltimateBackImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5048), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -217,7 +217,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource22() {
+        internal static Bitmap ModelDUltimateBackImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5086), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -225,7 +225,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource23() {
+        internal static Bitmap ModelDOfflineBackFrame3() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5126), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -233,7 +233,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource24() {
+        internal static Bitmap ModelDOfflineBackImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5186), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -241,7 +241,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource25() {
+        internal static Bitmap ModelDOfflineBackFrame2() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5238), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -249,7 +249,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource26() {
+        internal static Bitmap ModelO1piUltimateBackImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5298), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -257,7 +257,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource27() {
+        internal static Bitmap ModelONOver550BackImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5344), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -265,7 +265,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource28() {
+        internal static Bitmap ModelO2BackImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5394), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -273,7 +273,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource29() {
+        internal static Bitmap DefaultBackImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5460), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -289,7 +289,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource31() {
+        internal static Bitmap ModelOFoxNameImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5510), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -297,7 +297,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource32() {
+        internal static Bitmap ModelO2UltimateWhiteNameImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5552), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -305,7 +305,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource33() {
+        internal static Bitmap ModelD2MiniNameImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5586), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -321,7 +321,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource35() {
+        internal static Bitmap ModelDUltimateNameImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5674), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -329,7 +329,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource36() {
+        internal static Bitmap ModelDOfflineNameImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5710), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -337,7 +337,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource37() {
+        internal static Bitmap PoseidonUltimateNameImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5752), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -345,7 +345,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource38() {
+        internal static Bitmap ModelO1piUltimateNameImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5786), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -361,7 +361,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource40() {
+        internal static Bitmap DongleFoundImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5874), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -369,7 +369,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource41() {
+        internal static Bitmap DongleNotFoundImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5908), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -385,7 +385,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource43() {
+        internal static Bitmap PairButtonDisabledImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5952), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -393,7 +393,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource44() {
+        internal static Bitmap ModelO2UltimateWhiteTipsImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(5980), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -401,7 +401,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource45() {
+        internal static Bitmap ModelOUltimateWhiteTipsImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6012), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -409,7 +409,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource46() {
+        internal static Bitmap ModelD2MiniTipsImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6046), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -417,7 +417,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource47() {
+        internal static Bitmap ModelOUnder550TipsImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6086), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -425,7 +425,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource48() {
+        internal static Bitmap ModelOFoxTipsImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6130), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -433,7 +433,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource49() {
+        internal static Bitmap GamingDongleKit1GoldenTipsImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6168), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -441,7 +441,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource50() {
+        internal static Bitmap ModelDUltimateTipsImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6210), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -449,7 +449,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource51() {
+        internal static Bitmap ModelO1piUltimateTipsImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6244), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -457,7 +457,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource52() {
+        internal static Bitmap ModelONOver550TipsImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6284), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -473,7 +473,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource54() {
+        internal static Bitmap ModelO2TipsImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6366), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -481,7 +481,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource55() {
+        internal static Bitmap PoseidonUltimateTipsImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6420), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -489,7 +489,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource56() {
+        internal static Bitmap PairButtonImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6456), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -545,7 +545,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource63() {
+        internal static Bitmap ModelO2UltimateWhitePairSuccessImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6602), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -553,7 +553,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource64() {
+        internal static Bitmap ModelOUltimateWhitePairSuccessImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6650), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -561,7 +561,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource65() {
+        internal static Bitmap ModelD2MiniPairSuccessImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6700), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -569,7 +569,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource66() {
+        internal static Bitmap ModelOUnder550PairSuccessImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6756), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -577,7 +577,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource67() {
+        internal static Bitmap ModelOFoxPairSuccessImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6816), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -585,7 +585,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource68() {
+        internal static Bitmap PoseidonUltimatePairSuccessImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6894), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -593,7 +593,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource69() {
+        internal static Bitmap ModelDUltimatePairSuccessImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6942), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -601,7 +601,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource70() {
+        internal static Bitmap ModelDOfflinePairSuccessImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(6992), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -609,7 +609,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource71() {
+        internal static Bitmap ModelO1piUltimatePairSuccessImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(7054), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -617,7 +617,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource72() {
+        internal static Bitmap ModelONOver550PairSuccessImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(7110), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -625,7 +625,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource73() {
+        internal static Bitmap ModelO2PairSuccessImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(7170), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -641,7 +641,7 @@ namespace BridaRen.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static Bitmap BitmapResource75() {
+        internal static Bitmap ModelO2NameImage() {
             object obj = ResourceManager.GetObject(StringPool.StringTable.Get(7280), resourceCulture);
             return ((Bitmap)(obj));
         }
