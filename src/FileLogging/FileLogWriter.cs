@@ -20,8 +20,8 @@ namespace FileLogging
         public FileLogWriter(string directoryName, string fileName)
         {
             // The same format joins the root with the folder, and the folder with the file name.
-            String directory = string.Format(StringTable.Get(76), (object)logRoot, (object)directoryName);
-            filePath = string.Format(StringTable.Get(76), (object)directory, (object)fileName);
+            String directory = string.Format(StringTable.Get(76), logRoot, directoryName);
+            filePath = string.Format(StringTable.Get(76), directory, fileName);
             if (!Directory.Exists(directory))
             {
                 Directory.CreateDirectory(directory);
@@ -39,7 +39,7 @@ namespace FileLogging
             try
             {
                 StringBuilder builder = new StringBuilder();
-                string timestamp; DateTime now = DateTime.Now; now = now.ToLocalTime(); timestamp = now.ToString(StringTable.Get(94));
+                string timestamp = DateTime.Now.ToLocalTime().ToString(StringTable.Get(94));
                 // Nothing is added after the message, so callers must include any line break.
                 builder.Append(timestamp).Append(StringTable.Get(136)).Append(message);
                 writer.Write(builder.ToString());
@@ -71,7 +71,7 @@ namespace FileLogging
                 }
                 if (writer == null)
                 {
-                    writer = new StreamWriter((Stream)fileStream);
+                    writer = new StreamWriter(fileStream);
                 }
 
             }

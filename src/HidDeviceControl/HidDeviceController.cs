@@ -58,10 +58,9 @@ namespace HidDeviceControl
 			repeatCount = repeat;
 			delayMs = delay;
 			bool result = false;
-			string text = transferMode;
-			if (!(text == StringPool.StringTable.Get(1194)))
+			if (transferMode != StringPool.StringTable.Get(1194))
 			{
-				if (!(text == StringPool.StringTable.Get(7834)))
+				if (transferMode != StringPool.StringTable.Get(7834))
 				{
 					return result;
 				}
@@ -80,32 +79,31 @@ namespace HidDeviceControl
 			bool result = false;
 			if (device == null)
 			{
-				return result = false;
+				return false;
 			}
 
 			// The map has the form "offsets;values". Offsets are decimal, values are hex, and they
 			// are paired by position. For example, "0,3;A1,FF" sets byte 0 to 0xA1 and byte 3 to
 			// 0xFF. Configure must run first, and each offset must be below reportLength.
-			string[] array = fieldMap.Split(';');
-			string[] array2 = array[0].Split(',');
-			string[] array3 = array[1].Split(',');
-			int num = 0;
-			int num2 = 0;
+			string[] parts = fieldMap.Split(';');
+			string[] offsets = parts[0].Split(',');
+			string[] values = parts[1].Split(',');
+			int offset = 0;
+			int value = 0;
 			// Bytes not in the map are sent as zero.
 			Array.Clear(reportBuffer, 0, reportBuffer.Length);
-			int num3 = 0;
-			while (num3 < array2.Length)
+			int i = 0;
+			while (i < offsets.Length)
 			{
-				num = Convert.ToInt32(array2[num3].Trim(), 10);
-				num2 = Convert.ToInt32(array3[num3].Trim(), 16);
-				reportBuffer[num] = (byte)num2;
-				num3++;
+				offset = Convert.ToInt32(offsets[i].Trim(), 10);
+				value = Convert.ToInt32(values[i].Trim(), 16);
+				reportBuffer[offset] = (byte)value;
+				i++;
 			}
 
-			string text = transferMode;
-			if (!(text == StringPool.StringTable.Get(1194)))
+			if (transferMode != StringPool.StringTable.Get(1194))
 			{
-				if (!(text == StringPool.StringTable.Get(7834)))
+				if (transferMode != StringPool.StringTable.Get(7834))
 				{
 					return result;
 				}
@@ -202,7 +200,7 @@ namespace HidDeviceControl
 							break;
 						}
 
-						if (response[1] != 161)
+						if (response[1] != 0xA1)
 						{
 							break;
 						}
@@ -231,9 +229,9 @@ namespace HidDeviceControl
 		{
 			// An unrecognised field name yields an empty string.
 			string result = string.Empty;
-			byte[] array = new byte[15];
-			int num = 0;
-			Array.Clear(array, 0, array.Length);
+			byte[] asciiBytes = new byte[15];
+			int value = 0;
+			Array.Clear(asciiBytes, 0, asciiBytes.Length);
 			if (field == StringPool.StringTable.Get(7872))
 			{
 				result = string.Format(StringPool.StringTable.Get(8116), report[7], report[8], report[9], report[10]);
@@ -253,12 +251,12 @@ namespace HidDeviceControl
 			else if (field == StringPool.StringTable.Get(7926) || field == StringPool.StringTable.Get(7942))
 			{
 				// Reads 15 ASCII bytes, from byte 9 to byte 23.
-				for (int i = 0; i < array.Length; i++)
+				for (int i = 0; i < asciiBytes.Length; i++)
 				{
-					array[i] = report[i + 9];
+					asciiBytes[i] = report[i + 9];
 				}
 
-				result = Encoding.ASCII.GetString(array);
+				result = Encoding.ASCII.GetString(asciiBytes);
 			}
 			else if (field == StringPool.StringTable.Get(7960) || field == StringPool.StringTable.Get(7988))
 			{
@@ -271,18 +269,18 @@ namespace HidDeviceControl
 			else if (field == StringPool.StringTable.Get(8060) || field == StringPool.StringTable.Get(8076))
 			{
 				// This is a big-endian 16-bit value. For example, 0x01 and 0x2C give 300.
-				num = (report[10] << 8) + report[11];
-				result = num.ToString();
+				value = (report[10] << 8) + report[11];
+				result = value.ToString();
 			}
 			else if (field == StringPool.StringTable.Get(8092))
 			{
 				// Reads 15 ASCII bytes, from byte 1 to byte 15.
-				for (int j = 0; j < array.Length; j++)
+				for (int j = 0; j < asciiBytes.Length; j++)
 				{
-					array[j] = report[j + 1];
+					asciiBytes[j] = report[j + 1];
 				}
 
-				result = Encoding.ASCII.GetString(array);
+				result = Encoding.ASCII.GetString(asciiBytes);
 			}
 
 			return result;
