@@ -15,7 +15,7 @@ namespace BridaRen
         private PictureBox picFail;
         private PictureBox picSuccess;
         private PictureBox PicViewNamesLarge;
-        private System.ComponentModel.BackgroundWorker BgWriteLog;
+        private System.ComponentModel.BackgroundWorker BgRescan;
 
         private PictureBox picViewName;
 
@@ -45,7 +45,7 @@ namespace BridaRen
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
-            this.BgWriteLog = new System.ComponentModel.BackgroundWorker();
+            this.BgRescan = new System.ComponentModel.BackgroundWorker();
             this.timer2 = new System.Windows.Forms.Timer(this.components);
             this.line1 = new System.Windows.Forms.Label();
             this.line2 = new System.Windows.Forms.Label();
@@ -81,9 +81,9 @@ namespace BridaRen
             ((System.ComponentModel.ISupportInitialize)(this.PicBackImage)).BeginInit();
             this.SuspendLayout();
             // 
-            // BgWriteLog
+            // BgRescan
             // 
-            this.BgWriteLog.DoWork += new System.ComponentModel.DoWorkEventHandler(this.BgWriteLog_DoWork);
+            this.BgRescan.DoWork += new System.ComponentModel.DoWorkEventHandler(this.BgRescan_DoWork);
             // 
             // timer2
             // 
@@ -172,7 +172,7 @@ namespace BridaRen
             this.labelBaseOnImage.Name = "labelBaseOnImage";
             this.labelBaseOnImage.Size = new System.Drawing.Size(953, 118);
             this.labelBaseOnImage.TabIndex = 17;
-            this.labelBaseOnImage.Text = resources.GetString("iO8sqVG2wF.Text");
+            this.labelBaseOnImage.Text = resources.GetString("labelBaseOnImage.Text");
             this.labelBaseOnImage.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labelBaseOnImage.Visible = false;
             // 

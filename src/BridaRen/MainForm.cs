@@ -131,8 +131,8 @@ namespace BridaRen
             DateTime currentTime = DateTime.Now;
             currentTime = currentTime.ToLocalTime();
             currentTime.ToString("yyyy-MM-dd_hh:mm:ss.fff");
-            System.Version vErsion = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
-            vErsion.ToString();
+            System.Version version = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
+            version.ToString();
         }
 
         void ThreadUpdateDongleMouseStatus(string msgStr)
@@ -793,24 +793,24 @@ namespace BridaRen
         /// </summary>
         public void GetRFAddress(string device)
         {
-            HidDevice targetDongleDev = null;
+            HidDevice targetDev = null;
             if (device == "Mouse")
             {
-                targetDongleDev = tbTargetMouseDev;
+                targetDev = tbTargetMouseDev;
             }
             else
             {
-                targetDongleDev = tbTargetDongleDev;
+                targetDev = tbTargetDongleDev;
             }
             // Both buffers take the device's feature report length, which is 65 for every device
             // found by the searches in this form.
-            byte[] sendBuff = new byte[targetDongleDev.GetMaxFeatureReportLength()], rcvBuff = new byte[targetDongleDev.GetMaxFeatureReportLength()];
+            byte[] sendBuff = new byte[targetDev.GetMaxFeatureReportLength()], rcvBuff = new byte[targetDev.GetMaxFeatureReportLength()];
 
             int Times = 200;
             sendBuff[4] = 0x04;
             sendBuff[6] = 0x8A;
 
-            hidController.Execute(targetDongleDev, sendBuff, rcvBuff,
+            hidController.Execute(targetDev, sendBuff, rcvBuff,
             string.Format("GetSn[0x07]"), 1, Times, 3, false);
 
             // Any other reply, including an untouched zero buffer, leaves the label as it was, so
@@ -1370,12 +1370,12 @@ namespace BridaRen
 
 
         /// <summary>
-        /// Sends the pair status in byte 7 and returns what Execute reports. targetDongleDev must
+        /// Sends the pair status in byte 7 and returns what Execute reports. targetDev must
         /// not be null.
         /// </summary>
-        public bool SetPairStatus(HidDevice targetDongleDev, byte status)
+        public bool SetPairStatus(HidDevice targetDev, byte status)
         {
-            byte[] sendBuff = new byte[targetDongleDev.GetMaxFeatureReportLength()], rcvBuff = new byte[targetDongleDev.GetMaxFeatureReportLength()];
+            byte[] sendBuff = new byte[targetDev.GetMaxFeatureReportLength()], rcvBuff = new byte[targetDev.GetMaxFeatureReportLength()];
 
             int Times = 200;
 
@@ -1383,7 +1383,7 @@ namespace BridaRen
             sendBuff[4] = 0x01;
             sendBuff[6] = 0x0C;
             sendBuff[7] = status;
-            return hidController.Execute(targetDongleDev, sendBuff, rcvBuff,
+            return hidController.Execute(targetDev, sendBuff, rcvBuff,
             string.Format("GetSn[0x07]"), 1, Times, 1, false);
         }
 
@@ -1391,16 +1391,16 @@ namespace BridaRen
         /// Returns byte 7 of the reply. A reply that leaves the buffer unchanged yields 0, which
         /// timer1_Tick treats as still waiting.
         /// </summary>
-        public byte GetPairStatus(HidDevice targetDongleDev)
+        public byte GetPairStatus(HidDevice targetDev)
         {
-            byte[] sendBuff = new byte[targetDongleDev.GetMaxFeatureReportLength()], rcvBuff = new byte[targetDongleDev.GetMaxFeatureReportLength()];
+            byte[] sendBuff = new byte[targetDev.GetMaxFeatureReportLength()], rcvBuff = new byte[targetDev.GetMaxFeatureReportLength()];
 
             int Times = 200;
 
             sendBuff[3] = 0x01;
             sendBuff[4] = 0x00;
             sendBuff[6] = 0x8C;
-            hidController.Execute(targetDongleDev, sendBuff, rcvBuff,
+            hidController.Execute(targetDev, sendBuff, rcvBuff,
             string.Format("GetSn[0x07]"), 1, Times, 3, false);
             return rcvBuff[7];
         }
@@ -1599,9 +1599,9 @@ namespace BridaRen
         private void PicViewNamesLarge_Click(object sender, EventArgs e)
         {
             SelectModelOK(nIndex);
-            if (!BgWriteLog.IsBusy)
+            if (!BgRescan.IsBusy)
             {
-                BgWriteLog.RunWorkerAsync();
+                BgRescan.RunWorkerAsync();
             }
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -1712,7 +1712,7 @@ namespace BridaRen
         /// Runs on a worker thread, but only posts PluginInOut back to the UI thread and returns at
         /// once.
         /// </summary>
-        private void BgWriteLog_DoWork(object sender, DoWorkEventArgs e)
+        private void BgRescan_DoWork(object sender, DoWorkEventArgs e)
         {
             this.BeginInvoke(new Action(() =>
             {
